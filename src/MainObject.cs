@@ -250,7 +250,7 @@ namespace Pritavan.ViewBox.Startup.Framework
                             column++;
 
                             //Cessionario P.IVA Codice
-                            sheet.Cells[index, column++].Value = fepa.FatturaElettronicaHeader.CessionarioCommittente.IdentificativiFiscali.IdFiscaleIVA.IdCodice;
+                            sheet.Cells[index, column++].Value = fepa.FatturaElettronicaHeader.CessionarioCommittente.IdentificativiFiscali.IdFiscaleIVA?.IdCodice;
                             sheet.Cells[index, column++].Value = fepa.FatturaElettronicaHeader.CessionarioCommittente.IdentificativiFiscali.CodiceFiscale;
                             if (!string.IsNullOrWhiteSpace(fepa.FatturaElettronicaHeader.CessionarioCommittente.AltriDatiIdentificativi.Denominazione))
                                 sheet.Cells[index, column].Value = fepa.FatturaElettronicaHeader.CessionarioCommittente.AltriDatiIdentificativi.Denominazione;
