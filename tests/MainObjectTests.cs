@@ -54,7 +54,7 @@ namespace Pritavan.ViewBox.Startup.Tests
         public void TipReadsSignedInvoiceAsDerAndBase64()
         {
             string der = Data(Ordinary + ".p7m");
-            string base64 = Path.Combine(Path.GetTempPath(), "base64_" + Ordinary + ".p7m");
+            string base64 = Data("base64_" + Ordinary + ".p7m");
             File.WriteAllText(base64, Convert.ToBase64String(File.ReadAllBytes(der), Base64FormattingOptions.InsertLineBreaks));
 
             foreach (string filename in new[] { der, base64 })
