@@ -99,41 +99,40 @@ namespace Pritavan.ViewBox.Startup.Framework
         private MemoryStream Read(string filename)
         {
             MemoryStream xml = new MemoryStream();
-            var src = File.OpenRead(filename);
-
-            // The extension test ignores case, so .P7M is unwrapped too.
-            if (filename.ToLower().EndsWith(".p7m"))
-            {
-                try
+            using (var src = File.OpenRead(filename))
+                // The extension test ignores case, so .P7M is unwrapped too.
+                if (filename.ToLower().EndsWith(".p7m"))
                 {
-                    CmsSignedData cms = new CmsSignedData(src);
-
-                    cms.SignedContent.Write(xml);
-                }
-                catch // Base64 P7M
-                {
-                    // The first parse read from src, so it is rewound before decoding the same
-                    // bytes as Base64 text.
-                    src.Seek(0, SeekOrigin.Begin);
-
-                    using (MemoryStream m = new MemoryStream())
+                    try
                     {
-                        // FromBase64Transform skips whitespace by default, so line-wrapped Base64
-                        // files decode as well.
-                        using (CryptoStream s = new CryptoStream(src, new FromBase64Transform(), CryptoStreamMode.Read))
-                            s.CopyTo(m);
-
-                        m.Seek(0, SeekOrigin.Begin);
-
-                        // If this second parse also fails the exception propagates to the caller.
-                        CmsSignedData cms = new CmsSignedData(m);
+                        CmsSignedData cms = new CmsSignedData(src);
 
                         cms.SignedContent.Write(xml);
                     }
+                    catch // Base64 P7M
+                    {
+                        // The first parse read from src, so it is rewound before decoding the same
+                        // bytes as Base64 text.
+                        src.Seek(0, SeekOrigin.Begin);
+
+                        using (MemoryStream m = new MemoryStream())
+                        {
+                            // FromBase64Transform skips whitespace by default, so line-wrapped Base64
+                            // files decode as well.
+                            using (CryptoStream s = new CryptoStream(src, new FromBase64Transform(), CryptoStreamMode.Read))
+                                s.CopyTo(m);
+
+                            m.Seek(0, SeekOrigin.Begin);
+
+                            // If this second parse also fails the exception propagates to the caller.
+                            CmsSignedData cms = new CmsSignedData(m);
+
+                            cms.SignedContent.Write(xml);
+                        }
+                    }
                 }
-            }
-            else
-                src.CopyTo(xml);
+                else
+                    src.CopyTo(xml);
 
             xml.Seek(0, SeekOrigin.Begin);
 
@@ -252,12 +251,12 @@ namespace Pritavan.ViewBox.Startup.Framework
                             //Cessionario P.IVA Codice
                             sheet.Cells[index, column++].Value = fepa.FatturaElettronicaHeader.CessionarioCommittente.IdentificativiFiscali.IdFiscaleIVA?.IdCodice;
                             sheet.Cells[index, column++].Value = fepa.FatturaElettronicaHeader.CessionarioCommittente.IdentificativiFiscali.CodiceFiscale;
-                            if (!string.IsNullOrWhiteSpace(fepa.FatturaElettronicaHeader.CessionarioCommittente.AltriDatiIdentificativi.Denominazione))
+                            if (!string.IsNullOrWhiteSpace(fepa.FatturaElettronicaHeader.CessionarioCommittente.AltriDatiIdentificativi?.Denominazione))
                                 sheet.Cells[index, column].Value = fepa.FatturaElettronicaHeader.CessionarioCommittente.AltriDatiIdentificativi.Denominazione;
                             else
                             {
-                                sheet.Cells[index, column].Value = fepa.FatturaElettronicaHeader.CessionarioCommittente.AltriDatiIdentificativi.Nome;
-                                sheet.Cells[index, column].Value += $" {fepa.FatturaElettronicaHeader.CessionarioCommittente.AltriDatiIdentificativi.Cognome}";
+                                sheet.Cells[index, column].Value = fepa.FatturaElettronicaHeader.CessionarioCommittente.AltriDatiIdentificativi?.Nome;
+                                sheet.Cells[index, column].Value += $" {fepa.FatturaElettronicaHeader.CessionarioCommittente.AltriDatiIdentificativi?.Cognome}";
                             }
 
                             column++;

@@ -62,6 +62,8 @@ namespace Pritavan.ViewBox.Startup.Tests
                 string tip = new MainObject().Tip(filename);
                 Assert.StartsWith(Summary, tip);
                 Assert.EndsWith(Heading, tip);
+                // The invoice is let go once read, so it can be opened alone again.
+                File.Open(filename, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             }
         }
 
@@ -70,8 +72,11 @@ namespace Pritavan.ViewBox.Startup.Tests
         {
             string other = Path.Combine(Path.GetTempPath(), "other.xml");
             File.WriteAllText(other, "<Documento><Numero>1</Numero></Documento>");
+            // A simplified invoice may name its buyer by tax code alone.
+            string unnamed = Path.Combine(Path.GetTempPath(), "unnamed.xml");
+            File.WriteAllText(unnamed, File.ReadAllText(Data(Simplified)).Replace("<AltriDatiIdentificativi><Nome>Luigi</Nome><Cognome>Verdi</Cognome></AltriDatiIdentificativi>", ""));
 
-            string xlsx = Written("*.xlsx", () => new MainObject().Excel(new[] { Data(Ordinary), Data(Simplified), other }));
+            string xlsx = Written("*.xlsx", () => new MainObject().Excel(new[] { Data(Ordinary), Data(Simplified), other, unnamed }));
 
             using (var package = new ExcelPackage(new FileInfo(xlsx)))
             {
@@ -81,7 +86,8 @@ namespace Pritavan.ViewBox.Startup.Tests
                 Assert.Equal(new object[] { Ordinary, "01234567890", null, "Studio Alfa S.r.l.", null, "RSSMRA80A01H501U", "Mario Rossi", "TD01", "12/A", "15/03/2026", 1268.8, 1040.0, 228.8, 40.0, 200.0 }, Row(2));
                 // The simplified branch stores the date itself, which the file keeps as a number.
                 Assert.Equal(new object[] { Simplified, "01234567890", null, "Studio Alfa S.r.l.", null, "VRDLGU75B12F205X", "Luigi Verdi", "TD08", "3/NC", new DateTime(2026, 4, 2).ToOADate(), -177.0, -150.0, -27.0, null, null }, Row(3));
-                Assert.All(Row(4), Assert.Null);
+                Assert.Equal(new object[] { "VRDLGU75B12F205X", " ", "TD08" }, Row(4).Skip(5).Take(3));
+                Assert.All(Row(5), Assert.Null);
             }
         }
 
