@@ -32,13 +32,13 @@ namespace Pritavan.ViewBox.Startup.Framework
             // matched there.
             overrides.Add(typeof(FEPA.FatturaElettronica), new XmlAttributes { XmlRoot = new XmlRootAttribute { Namespace = "http://ivaservizi.agenziaentrate.gov.it/docs/xsd/fatture/v1.2" } });
 
-            var ignore = new XmlAttributes();
+            var unqualified = new XmlAttributes();
             // Header and body children are unqualified in the files, so these elements are read
             // with an empty namespace; without it they would deserialize as null.
-            ignore.XmlElements.Add(new XmlElementAttribute { Namespace = "" });
+            unqualified.XmlElements.Add(new XmlElementAttribute { Namespace = "" });
 
-            overrides.Add(typeof(FEPA.FatturaElettronica), "FatturaElettronicaHeader", ignore);
-            overrides.Add(typeof(FEPA.FatturaElettronica), "FatturaElettronicaBody", ignore);
+            overrides.Add(typeof(FEPA.FatturaElettronica), "FatturaElettronicaHeader", unqualified);
+            overrides.Add(typeof(FEPA.FatturaElettronica), "FatturaElettronicaBody", unqualified);
 
             return new XmlSerializer(typeof(FEPA.FatturaElettronica), overrides);
         }
@@ -61,8 +61,8 @@ namespace Pritavan.ViewBox.Startup.Framework
                 XsltArgumentList args = new XsltArgumentList();
 
                 using (StreamReader reader = new StreamReader(src))
-                using (XmlReader l = XmlReader.Create(reader))
-                    xslt.Transform(l, args, mem);
+                using (XmlReader invoice = XmlReader.Create(reader))
+                    xslt.Transform(invoice, args, mem);
             }
 
             // Rewinds so the caller copies the HTML from the start.
