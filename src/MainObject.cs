@@ -326,10 +326,8 @@ namespace Pritavan.ViewBox.Startup.Framework
                             // Missing totals count as 0; all amounts are made positive, then
                             // signed by document type.
                             sheet.Cells[index, column++].Value = Math.Abs(fepa.FatturaElettronicaBody.First().DatiGenerali.DatiGeneraliDocumento.ImportoTotaleDocumento ?? 0) * coefficient;
-                            // Casting to decimal? lets Sum yield null through the ?? for a missing
-                            // summary, giving 0.
-                            sheet.Cells[index, column++].Value = Math.Abs(fepa.FatturaElettronicaBody.First().DatiBeniServizi.DatiRiepilogo.Sum(m => (decimal?)m.ImponibileImporto) ?? 0) * coefficient;
-                            sheet.Cells[index, column++].Value = Math.Abs(fepa.FatturaElettronicaBody.First().DatiBeniServizi.DatiRiepilogo.Sum(m => (decimal?)m.Imposta) ?? 0) * coefficient;
+                            sheet.Cells[index, column++].Value = Math.Abs(fepa.FatturaElettronicaBody.First().DatiBeniServizi.DatiRiepilogo.Sum(m => m.ImponibileImporto)) * coefficient;
+                            sheet.Cells[index, column++].Value = Math.Abs(fepa.FatturaElettronicaBody.First().DatiBeniServizi.DatiRiepilogo.Sum(m => m.Imposta)) * coefficient;
                             // Only the first pension-fund contribution is exported.
                             sheet.Cells[index, column++].Value = Math.Abs(fepa.FatturaElettronicaBody.First().DatiGenerali.DatiGeneraliDocumento.DatiCassaPrevidenziale?.FirstOrDefault()?.ImportoContributoCassa ?? 0) * coefficient;
                             sheet.Cells[index, column++].Value = Math.Abs(fepa.FatturaElettronicaBody.First().DatiGenerali.DatiGeneraliDocumento.DatiRitenuta?.ImportoRitenuta ?? 0) * coefficient;
